@@ -98,9 +98,6 @@ namespace ImageResizeForAndroid
             dialog.ShowDialog();
 
             fileName = dialog.FileName;
-            sourceFileName = Path.GetFileName(fileName);
-            sourceFileNameWithoutExt = Path.GetFileNameWithoutExtension(fileName);
-            imageFileNameDisplay.Text = sourceFileName;
             return fileName;
         }
 
@@ -114,6 +111,9 @@ namespace ImageResizeForAndroid
                     Uri fileUri = new Uri(fileName, UriKind.Absolute);
                     sourceImageFile = new BitmapImage(fileUri);
                     chooseImage.SetValue(Image.SourceProperty, sourceImageFile);
+                    sourceFileName = Path.GetFileName(fileName);
+                    sourceFileNameWithoutExt = Path.GetFileNameWithoutExtension(fileName);
+                    imageFileNameDisplay.Text = sourceFileName;
                 }
                 catch (UriFormatException ex)
                 {
@@ -314,7 +314,7 @@ namespace ImageResizeForAndroid
 
             if (saveFlag)
             {
-                SavedWindow savedWindow = new SavedWindow(destFolderName);
+                SavedWindow savedWindow = new SavedWindow(destPath);
                 savedWindow.Owner = Application.Current.MainWindow;
                 savedWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 savedWindow.ShowDialog();

@@ -49,13 +49,13 @@ public partial class MainWindow : Window
 	private string sourceFileName = "";
 	/// <summary>
 	/// Base name for every output file; for example, icon.png gives drawable-hdpi\icon.png. It is
-	/// set only by the file dialog and by dropping, not by typing a path.
+	/// set from the path in sourceFile whenever that path loads, whether chosen, dropped or typed.
 	/// </summary>
 	private string sourceFileNameWithoutExt = "";
 
 	/// <summary>
-	/// Handed to SavedWindow after a run. It is updated by the folder dialog, a valid drop and the
-	/// saved setting, while the resize itself writes to destinationFolder.Text.
+	/// The last folder from the folder dialog, a valid drop or the saved setting. The resize and
+	/// SavedWindow both take destinationFolder.Text instead.
 	/// </summary>
 	private string destFolderName = "";
 
@@ -174,15 +174,14 @@ public partial class MainWindow : Window
 		dlg.Filter = "PNG|*.png|All Files(*.*)|*.*";
 		
 		// The dialog result is not checked. On Cancel, FileName stays empty, so the method returns
-		// an empty string and clears the displayed name, while sourceFileNameWithoutExt keeps its
-		// earlier value.
+		// an empty string and the loaded image, its names and the displayed name stay as they were.
 		dlg.ShowDialog();
 
 		fileName = dlg.FileName;
-		sourceFileName = System.IO.Path.GetFileName(fileName);
-		imageFileNameDisplay.Text = sourceFileName;
 		if (fileName != "")
 		{
+			sourceFileName = System.IO.Path.GetFileName(fileName);
+			imageFileNameDisplay.Text = sourceFileName;
 			sourceFileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(fileName);
 		}
 
@@ -192,8 +191,8 @@ public partial class MainWindow : Window
 
 	private void sourceFile_TextChanged(object sender, TextChangedEventArgs e)
 	{
-		// This local hides the field, so typing a path updates the preview but not the output file
-		// names.
+		// This local holds the whole path; once it loads, the fields take its file name, so a typed
+		// path names the output files too.
 		string sourceFileName = sourceFile.Text;
 
 		if (sourceFileName!=""){
@@ -205,6 +204,9 @@ public partial class MainWindow : Window
 				sourceImageFile = new BitmapImage(uriSource);
 
 				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
+				this.sourceFileName = System.IO.Path.GetFileName(sourceFileName);
+				sourceFileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(sourceFileName);
+				imageFileNameDisplay.Text = this.sourceFileName;
 
 			}catch(UriFormatException ex){
 				string stackTrace = ex.StackTrace;
@@ -370,7 +372,7 @@ public partial class MainWindow : Window
 		// overwriting at hdpi after xhdpi was saved. It is false when the first prompt is declined
 		// or every save failed.
 		if (saveFlag){
-			SavedWindow savedWindow = new SavedWindow(destFolderName);
+			SavedWindow savedWindow = new SavedWindow(destFile);
 
 			savedWindow.Owner = Application.Current.MainWindow;
 			savedWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
