@@ -127,10 +127,12 @@ namespace ImageResizeForAndroid
                     icon = MessageBoxImage.Error;
                     MessageBox.Show(owner, messageBoxText, caption, button, icon);
 
+                    sourceImageFile = null;
                     sourceFileName = "";
                     sourceFileNameWithoutExt = "";
                     sourceFile.Text = "";
                     imageFileNameDisplay.Text = "";
+                    chooseImage.SetValue(Image.SourceProperty, null);
                     Console.WriteLine("NotSupportedException orrured:" + ex.ToString());
                 }
             }
