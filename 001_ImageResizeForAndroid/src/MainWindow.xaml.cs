@@ -104,6 +104,8 @@ namespace ImageResizeForAndroid
         private void sourceFile_TextChanged(object sender, TextChangedEventArgs e)
         {
             string fileName = sourceFile.Text;
+            sourceImageFile = null;
+            chooseImage.SetValue(Image.SourceProperty, null);
             if (fileName != "")
             {
                 try
@@ -134,6 +136,10 @@ namespace ImageResizeForAndroid
                     imageFileNameDisplay.Text = "";
                     chooseImage.SetValue(Image.SourceProperty, null);
                     Console.WriteLine("NotSupportedException orrured:" + ex.ToString());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
                 }
             }
         }
@@ -339,7 +345,15 @@ namespace ImageResizeForAndroid
             for (int i = 0; i < targetSize.Length; i++)
             {
                 string densityFolder = destPath + "\\" + targetDensity[i];
-                Directory.CreateDirectory(densityFolder);
+                try
+                {
+                    Directory.CreateDirectory(densityFolder);
+                }
+                catch (Exception)
+                {
+                    saveFlag = false;
+                    break;
+                }
                 string outputFile = string.Concat(densityFolder, "\\", sourceFileNameWithoutExt, ".png");
 
                 if (!isOverwrite && File.Exists(outputFile))
@@ -351,6 +365,7 @@ namespace ImageResizeForAndroid
                     MessageBoxResult answer = MessageBox.Show(owner, messageBoxText, caption, button, icon);
                     if (answer != MessageBoxResult.Yes)
                     {
+                        source.Dispose();
                         return;
                     }
                     isOverwrite = true;
@@ -361,6 +376,7 @@ namespace ImageResizeForAndroid
                 System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(resized);
                 graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 graphics.DrawImage(source, 0, 0, size, size);
+                graphics.Dispose();
 
                 try
                 {
@@ -369,8 +385,15 @@ namespace ImageResizeForAndroid
                 }
                 catch (System.Runtime.InteropServices.ExternalException)
                 {
+                    saveFlag = false;
+                    break;
+                }
+                finally
+                {
+                    resized.Dispose();
                 }
             }
+            source.Dispose();
             isOverwrite = false;
         }
 

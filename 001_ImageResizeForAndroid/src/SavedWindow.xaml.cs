@@ -22,7 +22,8 @@ namespace ImageResizeForAndroid
         }
 
         /// <summary>
-        /// Stores the folder that Yes will open. The parameterless constructor leaves it null.
+        /// Stores the folder that Yes will open. The parameterless constructor leaves it null, and
+        /// Yes then only closes.
         /// </summary>
         public SavedWindow(string destPath)
         {
@@ -37,7 +38,10 @@ namespace ImageResizeForAndroid
 
         private void yesButton_Click(object sender, RoutedEventArgs e)
         {
-            System.Diagnostics.Process.Start(destPath);
+            if (destPath != null)
+            {
+                System.Diagnostics.Process.Start(destPath);
+            }
 
             Close();
         }

@@ -44,6 +44,7 @@ namespace ImageResizeForAndroid
         {
             // デフォルトのポップアップメッセージを作る
             messageBoxText = "Would you change the default output folder?";
+            caption = "";
             button = MessageBoxButton.YesNo;
             icon = MessageBoxImage.Question;
 
