@@ -62,7 +62,8 @@ public partial class MainWindow : Window
 	private int selectIconsItem = 0;
 
 	/// <summary>
-	/// Set by imageResize once any file is written; exeButton_Click reads it and then clears it.
+	/// Set by imageResize once any file is written, and cleared when a density folder or file cannot
+	/// be written; exeButton_Click reads it and then clears it.
 	/// </summary>
 	private bool saveFlag = false;
 
@@ -156,10 +157,15 @@ public partial class MainWindow : Window
 			// lines below load it again.
 			sourceFile.Text = fileName;
 
-			Uri uriSource = new Uri(fileName, UriKind.Absolute);
-			sourceImageFile = new BitmapImage(uriSource);
+			// A file that is not an image, chosen under All Files, is not loaded.
+			try{
+				Uri uriSource = new Uri(fileName, UriKind.Absolute);
+				sourceImageFile = new BitmapImage(uriSource);
 
-			chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
+				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
+			}catch(NotSupportedException ex){
+				System.Console.WriteLine(ex.StackTrace);
+			}
 
 		}
 	}
@@ -195,10 +201,15 @@ public partial class MainWindow : Window
 		// path names the output files too.
 		string sourceFileName = sourceFile.Text;
 
+		// No image is held until this text loads, so Resize never runs on an earlier one.
+		sourceImageFile = null;
+		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)null);
+
 		if (sourceFileName!=""){
 
 			// Runs on each keystroke; a partial or relative path such as icon.png fails the
-			// absolute Uri parse and is only logged.
+			// absolute Uri parse, and a path to a folder, to no file or to a file that is not an
+			// image fails to load; each is only logged.
 			try{
 				Uri uriSource = new Uri(sourceFileName, UriKind.Absolute);
 				sourceImageFile = new BitmapImage(uriSource);
@@ -211,6 +222,8 @@ public partial class MainWindow : Window
 			}catch(UriFormatException ex){
 				string stackTrace = ex.StackTrace;
 				System.Console.WriteLine(stackTrace);
+			}catch(Exception ex){
+				System.Console.WriteLine(ex.StackTrace);
 			}
 		}
 
@@ -368,9 +381,9 @@ public partial class MainWindow : Window
 			return;
 		}
 
-		// True when at least one density was written, for example when the user declines
-		// overwriting at hdpi after xhdpi was saved. It is false when the first prompt is declined
-		// or every save failed.
+		// True when at least one density was written and none failed, for example when the user
+		// declines overwriting at hdpi after xhdpi was saved. It is false when the first prompt is
+		// declined or a density folder or file could not be written.
 		if (saveFlag){
 			SavedWindow savedWindow = new SavedWindow(destFile);
 
@@ -396,12 +409,17 @@ public partial class MainWindow : Window
 	/// </summary>
 	private void imageResize(int[] targetSize, string destPath){
 		// read source file
-		Bitmap sourceFileFullPath = new System.Drawing.Bitmap(sourceFile.Text); // System.Drawing.Image
+		using Bitmap sourceFileFullPath = new System.Drawing.Bitmap(sourceFile.Text); // System.Drawing.Image
 
 		string newFileFullPath;
 
 		for(int i=0; i<targetSize.Length; i++){
-			System.IO.Directory.CreateDirectory(destPath + "\\" + targetDensity[i]);
+			try{
+				System.IO.Directory.CreateDirectory(destPath + "\\" + targetDensity[i]);
+			}catch(Exception){
+				saveFlag = false;
+				break;
+			}
 
 
 			newFileFullPath = destPath + "\\" + targetDensity[i] + "\\" + sourceFileNameWithoutExt + ".png";
@@ -430,11 +448,11 @@ public partial class MainWindow : Window
 				}
 			}
 
-			Bitmap dest = new System.Drawing.Bitmap(targetSize[i], targetSize[i]); // System.Drawing.Image
+			using Bitmap dest = new System.Drawing.Bitmap(targetSize[i], targetSize[i]); // System.Drawing.Image
 
 
 			// create dest graphic compatible
-			Graphics g = Graphics.FromImage(dest);//destCompatible
+			using Graphics g = Graphics.FromImage(dest);//destCompatible
 			// config high quality bicubic downsampling
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic; 
 			// draw source image
@@ -442,13 +460,14 @@ public partial class MainWindow : Window
 
 			// save new png file
 			try {
-				// A failed save leaves saveFlag as it was, and the loop moves on to the next
-				// density.
+				// A failed save clears saveFlag and ends the run, so it is reported as not saved.
 				dest.Save(newFileFullPath, ImageFormat.Png);
 				saveFlag = true;//Able to save a file..This flag was turned ON although it was unrelated to whether to overwrite.
 			}
 			catch (System.Runtime.InteropServices.ExternalException eex)
 			{
+				saveFlag = false;
+				break;
 			}
 		}
 			// Cleared so the next run asks again before overwriting.

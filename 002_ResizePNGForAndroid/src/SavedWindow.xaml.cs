@@ -14,7 +14,8 @@ namespace ResizePNGForAndroid
     public partial class SavedWindow : Window
     {
         /// <summary>
-        /// Set only by the one-argument constructor; the parameterless constructor leaves it null.
+        /// Set only by the one-argument constructor; the parameterless constructor leaves it null,
+        /// and Yes then only closes.
         /// </summary>
         private string destPath;
 
@@ -37,7 +38,10 @@ namespace ResizePNGForAndroid
         {
             // The shell opens the stored path with its associated program before the dialog
             // closes.
-            Process.Start(destPath);
+            if (destPath != null)
+            {
+                Process.Start(destPath);
+            }
 
             Close();
         }

@@ -49,6 +49,7 @@ public partial class SettingsWindow : Window
 	private void saveButton_Click(object sender, RoutedEventArgs e)
 	{
 		messageBoxText = "Would you change the default output folder?";
+		caption = "";
 		button = MessageBoxButton.YesNo;
 		icon = MessageBoxImage.Question;
 		MessageBoxResult result = MessageBox.Show(messageBoxText, caption, button, icon);
