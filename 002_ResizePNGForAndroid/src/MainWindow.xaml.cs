@@ -197,27 +197,27 @@ public partial class MainWindow : Window
 
 	private void sourceFile_TextChanged(object sender, TextChangedEventArgs e)
 	{
-		// This local holds the whole path; once it loads, the fields take its file name, so a typed
-		// path names the output files too.
-		string sourceFileName = sourceFile.Text;
+		// Once this path loads, the fields take its file name, so a typed path names the output files
+		// too.
+		string fileName = sourceFile.Text;
 
 		// No image is held until this text loads, so Resize never runs on an earlier one.
 		sourceImageFile = null;
 		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)null);
 
-		if (sourceFileName!=""){
+		if (fileName!=""){
 
 			// Runs on each keystroke; a partial or relative path such as icon.png fails the
 			// absolute Uri parse, and a path to a folder, to no file or to a file that is not an
 			// image fails to load; each is only logged.
 			try{
-				Uri uriSource = new Uri(sourceFileName, UriKind.Absolute);
+				Uri uriSource = new Uri(fileName, UriKind.Absolute);
 				sourceImageFile = new BitmapImage(uriSource);
 
 				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
-				this.sourceFileName = System.IO.Path.GetFileName(sourceFileName);
-				sourceFileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(sourceFileName);
-				imageFileNameDisplay.Text = this.sourceFileName;
+				sourceFileName = System.IO.Path.GetFileName(fileName);
+				sourceFileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(fileName);
+				imageFileNameDisplay.Text = sourceFileName;
 
 			}catch(UriFormatException ex){
 				string stackTrace = ex.StackTrace;
@@ -343,7 +343,7 @@ public partial class MainWindow : Window
 
 	private void exeButton_Click(object sender, RoutedEventArgs e)
 	{
-		string destFile = destinationFolder.Text;
+		string destPath = destinationFolder.Text;
 
 		// Checks run in the order image, folder, icon set, and the first missing one stops the run
 		// with its own message. A typed folder path is used as is.
@@ -356,7 +356,7 @@ public partial class MainWindow : Window
 			MessageBox.Show(messageBoxText, caption, button, icon);
 
 			return;
-		}else if (destFile == ""){
+		}else if (destPath == ""){
 			messageBoxText = "Please choose the Output folder.";
 			caption = "Error";
 			button = MessageBoxButton.OK;
@@ -368,9 +368,9 @@ public partial class MainWindow : Window
 
 		switch (selectIconsItem)
 		{
-			case 1:	imageResize(launchMenuSize, destFile); break;
-			case 2:	imageResize(actionStatusSize, destFile); break;
-			case 3:	imageResize(tabDiagListSize, destFile); break;
+			case 1:	imageResize(launchMenuSize, destPath); break;
+			case 2:	imageResize(actionStatusSize, destPath); break;
+			case 3:	imageResize(tabDiagListSize, destPath); break;
 			default:
 			messageBoxText = "Please choose the icon set.";
 			caption = "Error";
@@ -385,7 +385,7 @@ public partial class MainWindow : Window
 		// declines overwriting at hdpi after xhdpi was saved. It is false when the first prompt is
 		// declined or a density folder or file could not be written.
 		if (saveFlag){
-			SavedWindow savedWindow = new SavedWindow(destFile);
+			SavedWindow savedWindow = new SavedWindow(destPath);
 
 			savedWindow.Owner = Application.Current.MainWindow;
 			savedWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
@@ -409,7 +409,7 @@ public partial class MainWindow : Window
 	/// </summary>
 	private void imageResize(int[] targetSize, string destPath){
 		// read source file
-		using Bitmap sourceFileFullPath = new System.Drawing.Bitmap(sourceFile.Text); // System.Drawing.Image
+		using Bitmap source = new System.Drawing.Bitmap(sourceFile.Text); // System.Drawing.Image
 
 		string newFileFullPath;
 
@@ -456,7 +456,7 @@ public partial class MainWindow : Window
 			// config high quality bicubic downsampling
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic; 
 			// draw source image
-			g.DrawImage(sourceFileFullPath, 0, 0, targetSize[i], targetSize[i]);//destCompatible
+			g.DrawImage(source, 0, 0, targetSize[i], targetSize[i]);//destCompatible
 
 			// save new png file
 			try {
