@@ -90,15 +90,13 @@ namespace ImageResizeForAndroid
 
         private string OpenDocument()
         {
-            string fileName = "";
             System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
             dialog.FileName = "";
             dialog.DefaultExt = ".png;.jpg;.jpeg;.gif;.bmp";
             dialog.Filter = "Image File|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All Files(*.*)|*.*";
             dialog.ShowDialog();
 
-            fileName = dialog.FileName;
-            return fileName;
+            return dialog.FileName;
         }
 
         private void sourceFile_TextChanged(object sender, TextChangedEventArgs e)

@@ -133,7 +133,7 @@ public partial class MainWindow : Window
 		// Clearing the text raises sourceFile_TextChanged, which ignores an empty path.
 		sourceFile.Text = "";
 		imageFileNameDisplay.Text = "";
-		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)null);
+		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, null);
 
 		destFolderName = ResizePNGForAndroid.Properties.Settings.Default.outputFolder;
 		System.Console.WriteLine("Default output folder : " + destFolderName);
@@ -162,7 +162,7 @@ public partial class MainWindow : Window
 				Uri uriSource = new Uri(fileName, UriKind.Absolute);
 				sourceImageFile = new BitmapImage(uriSource);
 
-				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
+				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, sourceImageFile);
 			}catch(NotSupportedException ex){
 				System.Console.WriteLine(ex.StackTrace);
 			}
@@ -203,7 +203,7 @@ public partial class MainWindow : Window
 
 		// No image is held until this text loads, so Resize never runs on an earlier one.
 		sourceImageFile = null;
-		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)null);
+		chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, null);
 
 		if (fileName!=""){
 
@@ -214,14 +214,13 @@ public partial class MainWindow : Window
 				Uri uriSource = new Uri(fileName, UriKind.Absolute);
 				sourceImageFile = new BitmapImage(uriSource);
 
-				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, (ImageSource)sourceImageFile);
+				chooseImage.SetValue(System.Windows.Controls.Image.SourceProperty, sourceImageFile);
 				sourceFileName = System.IO.Path.GetFileName(fileName);
 				sourceFileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(fileName);
 				imageFileNameDisplay.Text = sourceFileName;
 
 			}catch(UriFormatException ex){
-				string stackTrace = ex.StackTrace;
-				System.Console.WriteLine(stackTrace);
+				System.Console.WriteLine(ex.StackTrace);
 			}catch(Exception ex){
 				System.Console.WriteLine(ex.StackTrace);
 			}
@@ -318,9 +317,7 @@ public partial class MainWindow : Window
 	}
 	private bool destinationFolderExist(string destinationPath)
 	{
-		bool isExists = System.IO.Directory.Exists(destinationPath);
-
-		if (isExists){
+		if (System.IO.Directory.Exists(destinationPath)){
 			destinationFolder.Text = destinationPath; 
 			return true;
 		}

@@ -125,9 +125,7 @@ public partial class SettingsWindow : Window
 	}
 	private bool outputFolderExist(string destinationPath)
 	{
-		bool isExists = System.IO.Directory.Exists(destinationPath);
-
-		if (isExists){
+		if (System.IO.Directory.Exists(destinationPath)){
 			outputFolder.Text = destinationPath; 
 			return true;
 		}
